@@ -2,9 +2,54 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using BravaLor.Resources;
 
 namespace BravaLor
 {
+    /// <summary>
+    /// Selection screen shown when no software was detected; Program opens the analysis for
+    /// SelectedSoftware after it closes, only when Begin is set.
+    /// </summary>
+    public partial class Principal : Form
+    {
+        public SoftwareType SelectedSoftware { get; private set; }
+
+        public bool Begin { get; private set; }
+
+        public Principal()
+        {
+            InitializeComponent();
+            buttonSelect.Text = Strings.B_Principal_Select;
+
+            comboBoxSoftware.DataSource = Enum.GetValues(typeof(SoftwareType));
+            comboBoxSoftware.SelectedItem = SoftwareType.NONE;
+        }
+
+        /// <summary>
+        /// Shows each software by its Description through the enum's type converter, which the
+        /// combo box doesn't consult on its own under Mono.
+        /// </summary>
+        private void ComboBoxSoftware_Format(object sender, ListControlConvertEventArgs e)
+        {
+            e.Value = TypeDescriptor.GetConverter(typeof(SoftwareType)).ConvertToString(e.ListItem);
+        }
+
+        private void ButtonSelect_Click(object sender, EventArgs e)
+        {
+            if (comboBoxSoftware.SelectedItem is SoftwareType software && software != SoftwareType.NONE)
+            {
+                SelectedSoftware = software;
+                Begin = true;
+                Close();
+            }
+            else
+            {
+                MessageBox.Show(Strings.M_Principal_SelectionEmpty);
+            }
+        }
+    }
+
     /// <summary>
     /// The Description text is what the converter shows to the user; NONE is "Selecione", the
     /// placeholder entry meaning no product chosen yet.
