@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -90,8 +91,8 @@ namespace BravaLor
                                     ErrorMessage = propElement.Element("ErrorMessage")?.Value,
                                     CorrectionMessage = propElement.Element("CorrectionMessage")?.Value,
                                     HardwareInfoType = AnalyserEnum.GetEnumValueFromString<HardwareInfo>(propElement.Element("HardwareInfoType")?.Value),
-                                    Major = (!string.IsNullOrWhiteSpace(propElement.Element("Major")?.Value) ? Convert.ToDouble(propElement.Element("Major").Value) : 0),
-                                    Minor = (!string.IsNullOrWhiteSpace(propElement.Element("Minor")?.Value) ? Convert.ToDouble(propElement.Element("Minor").Value) : 0),
+                                    Major = (!string.IsNullOrWhiteSpace(propElement.Element("Major")?.Value) ? Convert.ToDouble(propElement.Element("Major").Value, CultureInfo.InvariantCulture) : 0),
+                                    Minor = (!string.IsNullOrWhiteSpace(propElement.Element("Minor")?.Value) ? Convert.ToDouble(propElement.Element("Minor").Value, CultureInfo.InvariantCulture) : 0),
                                     Exceptions = new List<string>()
                                 };
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -79,6 +80,18 @@ namespace BravaLor.Tests
             Assert.False(CheckOne("Hardware", Hw("Memory", "100000")));
 
             Assert.Equal(Strings.E_CheckHardware_InvalidHarwareType, Fails("Hardware", Hw("7", "1")));
+
+            // The file writes its bounds with a dot, whatever the computer's culture.
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                Assert.True(CheckOne("Hardware", Hw("Processor", (Environment.ProcessorCount - 1) + ".5", cores + ".5")));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
