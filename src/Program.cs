@@ -19,9 +19,9 @@ namespace BravaLor
             // neutral resources instead of a missing resource reaching Assembly.Load.
             if (dllName.EndsWith("_resources")) return null;
 
-            // The base name comes from the sender's namespace, so the sender's type must sit in
-            // the namespace holding Properties.Resources.
-            System.Resources.ResourceManager rm = new System.Resources.ResourceManager(sender.GetType().Namespace + ".Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly());
+            // The base name comes from the program's own namespace, which holds Properties.Resources;
+            // the sender is the AppDomain, whose namespace is System.
+            System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(Program).Namespace + ".Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly());
 
             return System.Reflection.Assembly.Load((byte[])rm.GetObject(dllName));
         }
@@ -66,7 +66,8 @@ namespace BravaLor
                             }
                             else if(arg.EndsWith(".exe"))
                             {
-                                selectedSoftware = GetSoftware(arg.Substring(0, arg.LastIndexOf("\\")));
+                                // A bare file name lies in the working folder.
+                                selectedSoftware = GetSoftware(arg.Contains("\\") ? arg.Substring(0, arg.LastIndexOf("\\")) : Environment.CurrentDirectory);
                             }
                         }
                     }
