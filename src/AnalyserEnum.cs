@@ -18,11 +18,9 @@ namespace BravaLor
             if (e is Enum)
             {
                 var type = e.GetType();
-                // Casting each value to int throws for enums whose underlying type cannot be
-                // unboxed as int, such as long or byte.
-                foreach (int val in Enum.GetValues(type))
+                foreach (var val in Enum.GetValues(type))
                 {
-                    if (val == e.ToInt32(CultureInfo.InvariantCulture))
+                    if (val.Equals(e))
                     {
                         // When several members share a value, the first one in GetValues order
                         // that carries a Description wins; GetEnumName picks the name for that
@@ -90,9 +88,9 @@ namespace BravaLor
             if (e is Enum)
             {
                 var type = e.GetType();
-                foreach (int val in Enum.GetValues(type))
+                foreach (var val in Enum.GetValues(type))
                 {
-                    if (val == e.ToInt32(CultureInfo.InvariantCulture))
+                    if (val.Equals(e))
                     {
                         if (type.GetMember(type.GetEnumName(val))[0]
                                 .GetCustomAttributes(typeof(DefaultValueAttribute), false)
