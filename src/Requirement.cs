@@ -29,7 +29,7 @@ namespace BravaLor
                 // since comparison ignores case.
                 if (node.Attribute("softwares")?.Value.Split('|').Where(s => s.Equals(AnalyserEnum.GetDefaultValue(software), StringComparison.OrdinalIgnoreCase)).Any() == true)
                 {
-                    Requirement req = GetRequrementFromNode(node);
+                    Requirement req = GetRequirementFromNode(node);
 
                     if (req != null)
                         result.Add(req);
@@ -43,7 +43,7 @@ namespace BravaLor
         /// Builds the typed Property for a node; every parse failure is rethrown wrapped in one
         /// validation error, so one bad node stops the whole list.
         /// </summary>
-        private Requirement GetRequrementFromNode(XElement requirementElement)
+        private Requirement GetRequirementFromNode(XElement requirementElement)
         {
             try
             {
