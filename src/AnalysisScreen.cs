@@ -104,7 +104,7 @@ namespace BravaLor
         /// Maximum equals the requirement count because each finished check sets Value to its index
         /// plus one.
         /// </summary>
-        private void StartAnalisys(List<Requirement> reqs)
+        private void StartAnalysis(List<Requirement> reqs)
         {
             try
             {
@@ -249,7 +249,7 @@ namespace BravaLor
         {
             try
             {
-                StartAnalisys(GetRequirements(SelectedSoftware));
+                StartAnalysis(GetRequirements(SelectedSoftware));
             }
             catch (Exception em)
             {
