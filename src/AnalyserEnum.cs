@@ -28,9 +28,9 @@ namespace BravaLor
                         if (type.GetMember(type.GetEnumName(val))[0]
                                 .GetCustomAttributes(typeof(DescriptionAttribute), false)
                                 .FirstOrDefault() is
-                            DescriptionAttribute nameAttribute)
+                            DescriptionAttribute descriptionAttribute)
                         {
-                            ret = nameAttribute.Description;
+                            ret = descriptionAttribute.Description;
                             break;
                         }
                     }
@@ -53,17 +53,17 @@ namespace BravaLor
                 // is therefore skipped.
                 foreach (var member in typeof(T).GetFields())
                 {
-                    DescriptionAttribute[] attCategory = (DescriptionAttribute[])member.GetCustomAttributes( typeof(DescriptionAttribute) , false );
-                    if (attCategory is { Length: > 0 } && attCategory[0].Description == value)
+                    DescriptionAttribute[] descriptionAttributes = (DescriptionAttribute[])member.GetCustomAttributes( typeof(DescriptionAttribute) , false );
+                    if (descriptionAttributes is { Length: > 0 } && descriptionAttributes[0].Description == value)
                         return (T)Enum.Parse(typeof(T), member.Name);
                 }
 
                 foreach (var member in typeof(T).GetFields())
                 {
-                    DefaultValueAttribute[] attCategory = (DefaultValueAttribute[])member.GetCustomAttributes(typeof(DefaultValueAttribute), false);
+                    DefaultValueAttribute[] defaultValueAttributes = (DefaultValueAttribute[])member.GetCustomAttributes(typeof(DefaultValueAttribute), false);
                     // Comparison is ordinal and case-sensitive on the DefaultValue's ToString
                     // form; a DefaultValue(null) member throws here.
-                    if (attCategory is { Length: > 0 } && attCategory[0].Value.ToString() == value)
+                    if (defaultValueAttributes is { Length: > 0 } && defaultValueAttributes[0].Value.ToString() == value)
                         return (T)Enum.Parse(typeof(T), member.Name);
                 }
 
@@ -95,9 +95,9 @@ namespace BravaLor
                         if (type.GetMember(type.GetEnumName(val))[0]
                                 .GetCustomAttributes(typeof(DefaultValueAttribute), false)
                                 .FirstOrDefault() is
-                            DefaultValueAttribute nameAttribute)
+                            DefaultValueAttribute defaultValueAttribute)
                         {
-                            ret = nameAttribute.Value.ToString();
+                            ret = defaultValueAttribute.Value.ToString();
                             break;
                         }
                     }
