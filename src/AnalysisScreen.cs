@@ -197,7 +197,7 @@ namespace BravaLor
         {
             if ( e.Argument is List<Requirement> reqs)
             {
-                foreach (var item in reqs.OfType<object>().Select((r, i) => new {r, i}))
+                foreach (var item in reqs.Select((r, i) => new {r, i}))
                 {
                     try
                     {
@@ -223,7 +223,7 @@ namespace BravaLor
                     }
                     catch (Exception em)
                     {
-                        var req = item.r as Requirement;
+                        var req = item.r;
                         // A failed check is still reported under the same index so the bar
                         // advances and the failure appears in the summary, with the exception text
                         // as correction hint.
